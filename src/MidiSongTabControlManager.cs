@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 
 
-using Advanced_Data_Grid_View_Demo;
 
 namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
 {

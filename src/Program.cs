@@ -17,7 +17,14 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             MidiPlayer.OpenMidi();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(MainScreen.GetInstance());
+            if (!LicenseManager.GetInstance().isLicenseValidated())
+            {
+                LicenseManager.GetInstance().ShowLicenseDialog();
+            }
+            if (LicenseManager.GetInstance().isLicenseValidated())
+            {
+                Application.Run(MainScreen.GetInstance());
+            }
             MidiPlayer.CloseMidi();
         }
     }

@@ -71,10 +71,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                 string[] notes = buffer.Split('\n');
                 for (int noteIndex = 0; noteIndex < notes.Length - 1; noteIndex++)
                 {
-                    int channel, note, vel, duration, auto;
+                    int channel = 0, note = 0, vel = 0, duration = 0, auto = 0;
 
                     //Parse the Note Data and update the song data
-                    midiSongDataParser.parseSongData(notes[noteIndex], out channel, out note, out vel, out duration, out auto);
+                    midiSongDataParser.parseSongData(notes[noteIndex], ref channel, ref note, ref vel, ref duration, ref auto);
                     // The note's row in the file becomes its note index, so the order of lines is
                     // the order of playback.
                     midiSongData.updateSongData(songIndex, noteIndex, channel, note, vel, duration, auto, true);                    
@@ -170,10 +170,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                             string[] notes = buffer.Split('\n');
                             for (int noteIndex = 0; noteIndex < notes.Length - 1; noteIndex++)
                             {
-                                int channel, note, vel, duration, auto;
+                                int channel = 0, note = 0, vel = 0, duration = 0, auto = 0;
 
                                 //Parse the Note Data and update the song data
-                                midiSongDataParser.parseSongData(notes[noteIndex], out channel, out note, out vel, out duration, out auto);
+                                midiSongDataParser.parseSongData(notes[noteIndex], ref channel, ref note, ref vel, ref duration, ref auto);
                                 midiSongData.updateSongData(songIndex, noteIndex, channel, note, vel, duration, auto, true);
                             }
 

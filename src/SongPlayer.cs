@@ -1,4 +1,3 @@
-using Piano.UI;
 using System;
 using System.Threading;
 using System.Windows.Forms;
