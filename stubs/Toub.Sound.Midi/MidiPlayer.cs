@@ -12,18 +12,22 @@ namespace Toub.Sound.Midi
     public abstract class MidiEvent
     {
         /// <summary>The MIDI short message the device gets for this event.</summary>
-        internal abstract byte[] GetBytes();
+        internal readonly byte[] Message;
+
+        protected MidiEvent(params byte[] message)
+        {
+            Message = message;
+        }
     }
 
     public abstract class NoteEvent : MidiEvent
     {
         private static readonly Regex noteName = new Regex(@"^([A-G])(#?)(-?\d+)$");
-        private readonly byte[] message;
 
         // The delta time only schedules events in a sequence; the program plays every event at once.
         protected NoteEvent(int status, byte channel, string note, byte velocity)
+            : base((byte)(status | (channel & 0x0F)), getNoteNumber(note), velocity)
         {
-            message = new byte[] { (byte)(status | (channel & 0x0F)), getNoteNumber(note), velocity };
         }
 
         /// <summary>"C4" is 60, "A#0" is 22 and "C8" is 108; a name that is not a MIDI note throws.</summary>
@@ -40,11 +44,6 @@ namespace Toub.Sound.Midi
                 throw new ArgumentOutOfRangeException("note", note, "Outside the MIDI note range");
             }
             return (byte)number;
-        }
-
-        internal override byte[] GetBytes()
-        {
-            return message;
         }
     }
 
@@ -64,16 +63,9 @@ namespace Toub.Sound.Midi
 
     public class ProgramChange : MidiEvent
     {
-        private readonly byte[] message;
-
         public ProgramChange(long deltaTime, byte channel, GeneralMidiInstruments instrument)
+            : base((byte)(0xC0 | (channel & 0x0F)), (byte)((byte)instrument & 0x7F))
         {
-            message = new byte[] { (byte)(0xC0 | (channel & 0x0F)), (byte)((byte)instrument & 0x7F) };
-        }
-
-        internal override byte[] GetBytes()
-        {
-            return message;
         }
     }
 
@@ -103,7 +95,7 @@ namespace Toub.Sound.Midi
             {
                 throw new InvalidOperationException("The MIDI output is not open");
             }
-            output.WriteLine(string.Join(" ", message.GetBytes().Select(b => b.ToString("X2"))));
+            output.WriteLine(string.Join(" ", message.Message.Select(b => b.ToString("X2"))));
         }
     }
 
