@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Properties;
 using Toub.Sound.Midi;
@@ -199,8 +200,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
                 press("chordC");
                 click("buttonStopRecording");
                 Ui.TakeMidi();
-                click("buttonPlay");
             });
+            Thread.Sleep(500);
+            Ui.Do(() => click("buttonPlay"));
             Ui.WaitFor(() => !SongPlayer.GetInstance().getPlaybackStatus());
 
             Assert.Equal(new[] { "90 3C 64", "80 3C 64", "91 3C 64", "92 40 64", "93 43 64", "83 43 64", "82 40 64", "81 3C 64" }, Ui.TakeMidi());
@@ -218,8 +220,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
                 click("buttonRecord");
                 press("pkeyC4");
                 click("buttonStopRecording");
-                click("buttonPlay");
             });
+            Ui.TakeMidi();
+            Thread.Sleep(500);
+            Ui.Do(() => click("buttonPlay"));
             Ui.WaitFor(() => Ui.TakeMidi().Length > 0);
             Ui.Do(() =>
             {

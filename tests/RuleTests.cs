@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Properties;
 using Xunit;
@@ -136,6 +137,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
                 click("buttonRecord");
                 press("pkeyC4");
                 click("buttonStopRecording");
+            });
+            Thread.Sleep(500);
+            Ui.Do(() =>
+            {
                 watch.Start();
                 click("buttonPlay");
             });
