@@ -137,8 +137,6 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel {
                 if (btnName[i - 1].Length > 3) {
                     MessageBox.Show("Chord Name for Chord " + i.ToString() + " can't be greater than 3 characters", "Error");
                     return;
-                } else {
-                    ms.setCCButtonName(i, btnName[i - 1]);
                 }
             }
 
@@ -169,6 +167,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel {
             Properties.Settings.Default.defaultNoteVelocity = defaultNoteVelocityValue;
             Properties.Settings.Default.defaultNotePlaybackDuration = defaultNoteDurationPlaybackValue;
             Properties.Settings.Default.differentPlaybackDuration = differentPlaybackDurationCheckbox;
+
+            for (int i = 1; i <= 12; i++) {
+                ms.setCCButtonName(i, btnName[i - 1]);
+            }
 
             //Save all configurations
             Properties.Settings.Default.btnNameCC1 = btnName[0];

@@ -5,11 +5,11 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
     class MidiSongDataParser
     {
         /// <summary>
-        /// Fields are assigned in order, so a bad field keeps the parsed earlier ones and leaves
-        /// later ones unchanged; fewer than five fields throws IndexOutOfRangeException, which is
-        /// not caught.
+        /// Fields are assigned in order, so a bad field keeps the parsed earlier ones, leaves
+        /// later ones unchanged and makes it return false; fewer than five fields throws
+        /// IndexOutOfRangeException, which is not caught.
         /// </summary>
-        public void parseSongData(string _input, ref int _channel, ref int _note, ref int _vel, ref int _duration, ref int _auto)
+        public bool parseSongData(string _input, ref int _channel, ref int _note, ref int _vel, ref int _duration, ref int _auto)
         {
             try
             {
@@ -22,7 +22,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             }
             catch(FormatException)
             {
+                return false;
             }
+            return true;
         }
     }
 }

@@ -158,10 +158,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         MessageBox.Show("Nothing to undo", "Error");
                         return;
                     }
-                    // Delete only marks the row; without AcceptChanges the row stays in Rows in
-                    // the Deleted state, so indexing by the counter relies on earlier undone rows
-                    // not shifting positions.
-                    tableMidiSongOne.Rows[lastTableIndexTableOne - 1].Delete();
+                    // The row is found by its "Sr. No.", which is its slot number and not its
+                    // position when a loaded song had empty slots; an empty slot has no row.
+                    Array.ForEach(tableMidiSongOne.Select("[Sr. No.] = " + lastTableIndexTableOne), row => row.Delete());
                     lastTableIndexTableOne--;
                     break;
                 case 2:
@@ -170,7 +169,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         MessageBox.Show("Nothing to undo", "Error");
                         return;
                     }
-                    tableMidiSongTwo.Rows[lastTableIndexTableTwo - 1].Delete();
+                    Array.ForEach(tableMidiSongTwo.Select("[Sr. No.] = " + lastTableIndexTableTwo), row => row.Delete());
                     lastTableIndexTableTwo--;
                     break;
                 case 3:
@@ -179,7 +178,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         MessageBox.Show("Nothing to undo", "Error");
                         return;
                     }
-                    tableMidiSongThree.Rows[lastTableIndexTableThree - 1].Delete();
+                    Array.ForEach(tableMidiSongThree.Select("[Sr. No.] = " + lastTableIndexTableThree), row => row.Delete());
                     lastTableIndexTableThree--;
                     break;
                 case 4:
@@ -188,7 +187,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         MessageBox.Show("Nothing to undo", "Error");
                         return;
                     }
-                    tableMidiSongFour.Rows[lastTableIndexTableFour - 1].Delete();
+                    Array.ForEach(tableMidiSongFour.Select("[Sr. No.] = " + lastTableIndexTableFour), row => row.Delete());
                     lastTableIndexTableFour--;
                     break;
                 // An unknown song number skips the table but still reaches the array code below,

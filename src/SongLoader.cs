@@ -32,11 +32,12 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
         /// <summary>
         /// Loads data.txt, name.txt and inst.txt from the chosen folder into the song on the
         /// current tab. Each file is read separately, so a missing file skips only its own part and
-        /// the others still load.
+        /// the others still load, but the song is then not reported as loaded.
         /// </summary>
         public void loadSong(object sender, MouseEventArgs e)
         {
             string pathBeingAccessed = "";
+            bool loaded = true;
 
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 
@@ -74,7 +75,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                     int channel = 0, note = 0, vel = 0, duration = 0, auto = 0;
 
                     //Parse the Note Data and update the song data
-                    midiSongDataParser.parseSongData(notes[noteIndex], ref channel, ref note, ref vel, ref duration, ref auto);
+                    if (!midiSongDataParser.parseSongData(notes[noteIndex], ref channel, ref note, ref vel, ref duration, ref auto))
+                    {
+                        loaded = false;
+                    }
                     // The note's row in the file becomes its note index, so the order of lines is
                     // the order of playback.
                     midiSongData.updateSongData(songIndex, noteIndex, channel, note, vel, duration, auto, true);                    
@@ -84,7 +88,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             }
             catch(IOException)
             {
-
+                loaded = false;
             }
 
             //SONG Name
@@ -100,7 +104,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             }
             catch (IOException)
             {
-
+                loaded = false;
             }
 
             //SONG Instrument
@@ -117,12 +121,19 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                 // numbers, so "1" becomes 0. SongSaver adds the 1 back when it writes.
                 instrumentManager.setCurrentInstrument(midiSongTabControlManager.getCurrentSelectedSong(), int.Parse(buffer) - 1);
             }
-            catch (IOException)
+            catch (Exception exception) when (exception is IOException || exception is FormatException)
             {
-
+                loaded = false;
             }
 
-            MessageBox.Show("Song " + midiSongTabControlManager.getCurrentSelectedSong().ToString() + " Loaded Successfully", "Message");
+            if (loaded)
+            {
+                MessageBox.Show("Song " + midiSongTabControlManager.getCurrentSelectedSong().ToString() + " Loaded Successfully", "Message");
+            }
+            else
+            {
+                MessageBox.Show("Song " + midiSongTabControlManager.getCurrentSelectedSong().ToString() + " Could Not Be Fully Loaded", "Error");
+            }
         }
 
         /// <summary>
@@ -132,6 +143,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
         public void loadSD(object sender, MouseEventArgs e)
         {
             string pathBeingAccessed = "";
+            bool loaded = true;
 
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
 
@@ -173,7 +185,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                                 int channel = 0, note = 0, vel = 0, duration = 0, auto = 0;
 
                                 //Parse the Note Data and update the song data
-                                midiSongDataParser.parseSongData(notes[noteIndex], ref channel, ref note, ref vel, ref duration, ref auto);
+                                if (!midiSongDataParser.parseSongData(notes[noteIndex], ref channel, ref note, ref vel, ref duration, ref auto))
+                                {
+                                    loaded = false;
+                                }
                                 midiSongData.updateSongData(songIndex, noteIndex, channel, note, vel, duration, auto, true);
                             }
 
@@ -181,7 +196,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         }
                         catch (IOException)
                         {
-
+                            loaded = false;
                         }
 
                         //Song Name Load
@@ -197,7 +212,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         }
                         catch (IOException)
                         {
-
+                            loaded = false;
                         }
 
                         //SONG Instrument
@@ -212,14 +227,21 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                             InstrumentManager instrumentManager = new InstrumentManager();
                             instrumentManager.setCurrentInstrument(songNumber + 1, int.Parse(buffer) - 1);
                         }
-                        catch (IOException)
+                        catch (Exception exception) when (exception is IOException || exception is FormatException)
                         {
-
+                            loaded = false;
                         }
                     }
                 }
             }
-            MessageBox.Show("SD Data Loaded Successfully", "Message");
+            if (loaded)
+            {
+                MessageBox.Show("SD Data Loaded Successfully", "Message");
+            }
+            else
+            {
+                MessageBox.Show("SD Data Could Not Be Fully Loaded", "Error");
+            }
         }
     }
 }

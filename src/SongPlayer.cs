@@ -121,7 +121,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             _piano.noteOn(noteMapper.noteNoToNote(midiSongData.note[_currentSong, _noteIndex]),
                 Convert.ToByte(midiSongData.channel[_currentSong, _noteIndex]), Convert.ToByte(midiSongData.vel[_currentSong, _noteIndex]), false);
 
-            if (Convert.ToBoolean(midiSongData.auto[_currentSong, _noteIndex]) && midiSongData.note[_currentSong, _noteIndex + 1] != 0)
+            if (Convert.ToBoolean(midiSongData.auto[_currentSong, _noteIndex]) && _noteIndex + 1 < 130 && midiSongData.note[_currentSong, _noteIndex + 1] != 0)
             {
                 _count = playNote(_currentSong, _noteIndex + 1, _count + 1);
             }

@@ -261,6 +261,12 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                             System.IO.File.Copy(mp3SongData.paths[songSDCardIndex, noteIndex], currentPath, true);
                         }
 
+                        // Numbered tracks left from an earlier save with more tracks are removed.
+                        for (int noteIndex = mp3SongData.currentNoteIndex[songSDCardIndex]; noteIndex < 130; noteIndex++)
+                        {
+                            System.IO.File.Delete(pathBeingAccessed + "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString() + "\\" + (noteIndex + 1).ToString() + ".mp3");
+                        }
+
                         //SONG Name
                         bass = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString() + "\\name.txt";
 
@@ -320,6 +326,12 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                     + (noteIndex + 1).ToString() + ".mp3";
 
                 System.IO.File.Copy(mp3SongData.paths[mp3SongTabControlManager.getCurrentSelectedSong() - 1, noteIndex], currentPath, true);
+            }
+
+            // Numbered tracks left from an earlier save with more tracks are removed.
+            for (int noteIndex = mp3SongData.currentNoteIndex[mp3SongTabControlManager.getCurrentSelectedSong() - 1]; noteIndex < 130; noteIndex++)
+            {
+                System.IO.File.Delete(pathBeingAccessed + "\\" + mp3SongTabControlManager.getCurrentSelectedSong().ToString() + "\\" + (noteIndex + 1).ToString() + ".mp3");
             }
 
             //SONG Name

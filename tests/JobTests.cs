@@ -163,6 +163,22 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
             Assert.Equal(new[] { 21, 60, 64, 67 }, Enumerable.Range(0, 4).Select(i => songs.note[0, i]));
             Assert.Equal(new[] { 0, 1, 1, 0 }, Enumerable.Range(0, 4).Select(i => songs.auto[0, i]));
             Assert.Equal(new[] { 0, 1, 2, 3 }, Enumerable.Range(0, 4).Select(i => songs.channel[0, i]));
+
+            // A loaded song with an empty slot between notes has fewer rows than slots.
+            Ui.DialogPath = NewFolder();
+            File.WriteAllText(Path.Combine(Ui.DialogPath, "data.txt"), "0,60,100,500,0\r\n0,0,0,0,0\r\n0,62,100,500,0\r\n");
+            Ui.Do(() =>
+            {
+                Ui.Tabs(0).SelectedIndex = 1;
+                click("buttonLoadSong");
+                click("buttonRecord");
+                click("buttonUndo");
+                Assert.Equal(new[] { "C4" }, rows(Ui.Grid(0, 2), 1));
+                click("buttonUndo");
+                click("buttonUndo");
+                Assert.Empty(rows(Ui.Grid(0, 2), 1));
+            });
+            Assert.Equal(new[] { 0, 0 }, new[] { songs.currentNoteIndex[1], songs.note[1, 0] });
         }
 
         [Fact]
@@ -313,6 +329,8 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
         public void SaveSDWritesTheProjectImageAndLoadSDFillsTheFourSongs()
         {
             string folder = NewFolder();
+            Directory.CreateDirectory(Path.Combine(folder, "Proj", "MP3", "1"));
+            File.WriteAllText(Path.Combine(folder, "Proj", "MP3", "1", "1.mp3"), "from an earlier save");
             Ui.DialogPath = folder;
             List<string> messages = Ui.Do(() =>
             {
@@ -333,9 +351,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
             Assert.Equal("Third", File.ReadAllText(Path.Combine(project, "MIDI", "3", "name.txt")));
             Assert.Equal("1", File.ReadAllText(Path.Combine(project, "MIDI", "4", "inst.txt")));
             Assert.True(File.Exists(Path.Combine(project, "MP3", "4", "name.txt")));
+            Assert.False(File.Exists(Path.Combine(project, "MP3", "1", "1.mp3")));
 
             Ui.DialogPath = project;
-            Ui.Do(() =>
+            messages = Ui.Do(() =>
             {
                 click("buttonMasterReset");
                 Ui.Tabs(0).SelectedIndex = 1;
@@ -344,6 +363,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
                 Assert.Equal(new[] { "D4", "F#4", "A4" }, rows(Ui.Grid(0, 3), 1));
             });
 
+            Assert.Equal(new[] { "Are you sure you want to master reset? This will erase all the current unsaved work!", "SD Data Loaded Successfully" }, messages);
             Assert.Equal(new[] { 1, 0, 3, 0 }, songs.currentNoteIndex);
             Assert.Equal(new[] { 62, 66, 69 }, Enumerable.Range(0, 3).Select(i => songs.note[2, i]));
         }
@@ -367,12 +387,17 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
                 click("buttonSaveMP3");
                 click("buttonReset");
                 Assert.Empty(rows(Ui.Grid(1, 2), 1));
+                Assert.Equal(0, MP3SongData.GetInstance().currentNoteIndex[1]);
             });
-
-            Assert.Equal(new[] { "Song 2 Saved Successfully", "Are you sure you want to reset the song data?" }, messages);
             Assert.Equal("not really an mp3", File.ReadAllText(Path.Combine(folder, "2", "2.mp3")));
+            Ui.DialogPath = mp3;
+            Ui.Do(() => click("buttonAddNote"));
+            Ui.DialogPath = folder;
+            messages.AddRange(Ui.Do(() => click("buttonSaveMP3")));
+
+            Assert.Equal(new[] { "Song 2 Saved Successfully", "Are you sure you want to reset the song data?", "Song 2 Saved Successfully" }, messages);
+            Assert.False(File.Exists(Path.Combine(folder, "2", "2.mp3")));
             Assert.Equal("Drums", File.ReadAllText(Path.Combine(folder, "2", "name.txt")));
-            Assert.Equal(0, MP3SongData.GetInstance().currentNoteIndex[1]);
         }
     }
 }

@@ -16,19 +16,28 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
         [Fact]
         public void RecordingStopsAtTheCapacityOf130Notes()
         {
+            Settings.Default.defaultNoteDuration = 10;
             List<string> messages = Ui.Do(() =>
             {
                 click("buttonRecord");
-                for (int i = 0; i < 131; i++)
+                for (int i = 0; i < 128; i++)
                 {
                     press("pkeyC4");
                 }
+                press("chordC");
             });
 
             Assert.Equal(new[] { "Reached Maximum Notes Capacity. Reset Song to add notes or edit the existing ones!" }, messages);
             Assert.Equal(130, songs.currentNoteIndex[0]);
             Assert.Equal(130, MidiSongDataTable.GetInstance().tableMidiSongOne.Rows.Count);
             Assert.Equal(0, SongRecorder.GetInstance().getRecordingStatus());
+
+            // The last slot keeps the autoplay flag of the chord cut off there.
+            Ui.TakeMidi();
+            Thread.Sleep(500);
+            Ui.Do(() => click("buttonPlay"));
+            Ui.WaitFor(() => !SongPlayer.GetInstance().getPlaybackStatus());
+            Assert.Equal(new[] { "82 40 64", "81 3C 64" }, Ui.TakeMidi().Skip(258));
         }
 
         [Fact]
@@ -150,14 +159,21 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel.Tests
         }
 
         [Fact]
-        public void LoadSongKeepsTheFieldsBeforeABadOneAndLeavesTheLaterOnes()
+        public void LoadSongAndLoadSDTellOfABadOrMissingFileAndKeepTheGoodFields()
         {
             string folder = NewFolder();
             File.WriteAllText(Path.Combine(folder, "data.txt"), "1,60,x,700,1\r\n2,62,90,400,0\r\n");
+            File.WriteAllText(Path.Combine(folder, "inst.txt"), "");
+            Directory.CreateDirectory(Path.Combine(folder, "MIDI", "1"));
+            File.WriteAllText(Path.Combine(folder, "MIDI", "1", "inst.txt"), "x");
             Ui.DialogPath = folder;
-            List<string> messages = Ui.Do(() => click("buttonLoadSong"));
+            List<string> messages = Ui.Do(() =>
+            {
+                click("buttonLoadSong");
+                click("buttonLoadSD");
+            });
 
-            Assert.Equal(new[] { "Song 1 Loaded Successfully" }, messages);
+            Assert.Equal(new[] { "Song 1 Could Not Be Fully Loaded", "SD Data Could Not Be Fully Loaded" }, messages);
             Assert.Equal(new[] { 1, 60, 0, 0, 0 }, new[] { songs.channel[0, 0], songs.note[0, 0], songs.vel[0, 0], songs.duration[0, 0], songs.auto[0, 0] });
             Assert.Equal(new[] { 2, 62, 90, 400, 0 }, new[] { songs.channel[0, 1], songs.note[0, 1], songs.vel[0, 1], songs.duration[0, 1], songs.auto[0, 1] });
         }
