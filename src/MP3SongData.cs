@@ -46,8 +46,8 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                 MP3SongTabControlManager mstcm = MP3SongTabControlManager.GetInstance();
                 int songNo = mstcm.getCurrentSelectedSong();
 
-                MP3SongDataTable mstd = MP3SongDataTable.GetInstance();
-                mstd.clearAllRows(songNo);
+                MP3SongDataTable msdt = MP3SongDataTable.GetInstance();
+                msdt.clearAllRows(songNo);
 
                 for (int i = 0; i < 130; i++) this.paths[songNo - 1, i] = "";
                 currentNoteIndex[songNo - 1] = 0;

@@ -39,8 +39,8 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             // Change the current instrument when tab is changed.
             InstrumentManager im = new InstrumentManager();
             im.changeMidiSoundInstrument(im.getCurrentInstrument(this.currentSelectedSongTab + 1));
-            SongPlayer sd = SongPlayer.GetInstance();
-            sd.setPlaybackStatus(false);
+            SongPlayer sp = SongPlayer.GetInstance();
+            sp.setPlaybackStatus(false);
             SongRecorder sr = SongRecorder.GetInstance();
             sr.setRecordingStatus(0);
         }

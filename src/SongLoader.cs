@@ -154,9 +154,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             }
 
             // Only pass 0 (MIDI) does anything. The MP3 folders are not read back.
-            for (int mm = 0; mm < 2; mm++)
+            for (int storageType = 0; storageType < 2; storageType++)
             {
-                if (mm == 0)        //MIDI Data Load
+                if (storageType == 0)        //MIDI Data Load
                 {
                     for (int songNumber = 0; songNumber < 4; songNumber++)
                     {

@@ -139,8 +139,8 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
 
             pathBeingAccessed = folderBrowserDialog.SelectedPath;
 
-            String bass = "\\" + projectName;
-            String currentPath = pathBeingAccessed + bass;
+            String addendum = "\\" + projectName;
+            String currentPath = pathBeingAccessed + addendum;
             if (!System.IO.Directory.Exists(currentPath))
             {
                 System.IO.Directory.CreateDirectory(currentPath);
@@ -154,9 +154,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                     MidiSongTabControlManager midiSongTabControlManager = MidiSongTabControlManager.GetInstance();
                     MidiSongData midiSongData = MidiSongData.GetInstance();
 
-                    bass = "\\" + projectName + "\\MIDI";
+                    addendum = "\\" + projectName + "\\MIDI";
 
-                    currentPath = pathBeingAccessed + bass;
+                    currentPath = pathBeingAccessed + addendum;
                     if (!System.IO.Directory.Exists(currentPath))
                     {
                         System.IO.Directory.CreateDirectory(currentPath);
@@ -164,17 +164,17 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
 
                     for (int songSDCardIndex = 0; songSDCardIndex < 4; songSDCardIndex++) //This is the SD Card song index which goes from 1 to 4 corresponding to song in the combo box choice
                     {
-                        bass = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString();
+                        addendum = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString();
 
-                        currentPath = pathBeingAccessed + bass;
+                        currentPath = pathBeingAccessed + addendum;
                         if (!System.IO.Directory.Exists(currentPath))
                         {
                             System.IO.Directory.CreateDirectory(currentPath);
                         }
 
-                        bass = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString() + "\\data.txt";
+                        addendum = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString() + "\\data.txt";
 
-                        currentPath = pathBeingAccessed + bass;
+                        currentPath = pathBeingAccessed + addendum;
 
                         if (System.IO.File.Exists(currentPath))
                         {
@@ -190,9 +190,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         }
 
                         //SONG Name
-                        bass = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString() + "\\name.txt";
+                        addendum = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString() + "\\name.txt";
 
-                        currentPath = pathBeingAccessed + bass;
+                        currentPath = pathBeingAccessed + addendum;
 
                         if (System.IO.File.Exists(currentPath))
                         {
@@ -208,8 +208,8 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         }
 
                         //SONG Instrument
-                        bass = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString() + "\\inst.txt";
-                        currentPath = pathBeingAccessed + bass;
+                        addendum = "\\" + projectName + "\\MIDI\\" + (songSDCardIndex + 1).ToString() + "\\inst.txt";
+                        currentPath = pathBeingAccessed + addendum;
 
                         if (System.IO.File.Exists(currentPath))
                         {
@@ -231,9 +231,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                 {
                     MP3SongData mp3SongData = MP3SongData.GetInstance();
 
-                    bass = "\\" + projectName + "\\MP3";
+                    addendum = "\\" + projectName + "\\MP3";
 
-                    currentPath = pathBeingAccessed + bass;
+                    currentPath = pathBeingAccessed + addendum;
                     if (!System.IO.Directory.Exists(currentPath))
                     {
                         System.IO.Directory.CreateDirectory(currentPath);
@@ -241,9 +241,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
 
                     for (int songSDCardIndex = 0; songSDCardIndex < 4; songSDCardIndex++) //This is the SD Card song index which goes from 1 to 4 corresponding to song in the combo box choice
                     {
-                        bass = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString();
+                        addendum = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString();
 
-                        currentPath = pathBeingAccessed + bass;
+                        currentPath = pathBeingAccessed + addendum;
                         if (!System.IO.Directory.Exists(currentPath))
                         {
                             System.IO.Directory.CreateDirectory(currentPath);
@@ -254,9 +254,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         // file throws and stops the save.
                         for (int noteIndex = 0; noteIndex < mp3SongData.currentNoteIndex[(songSDCardIndex + 1) - 1]; noteIndex++)
                         {
-                            bass = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString() + "\\" + (noteIndex + 1).ToString() +".mp3";
+                            addendum = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString() + "\\" + (noteIndex + 1).ToString() +".mp3";
 
-                            currentPath = pathBeingAccessed + bass;
+                            currentPath = pathBeingAccessed + addendum;
 
                             System.IO.File.Copy(mp3SongData.paths[songSDCardIndex, noteIndex], currentPath, true);
                         }
@@ -268,9 +268,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         }
 
                         //SONG Name
-                        bass = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString() + "\\name.txt";
+                        addendum = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString() + "\\name.txt";
 
-                        currentPath = pathBeingAccessed + bass;
+                        currentPath = pathBeingAccessed + addendum;
 
                         if (System.IO.File.Exists(currentPath))
                         {
