@@ -32,10 +32,10 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel {
         }
 
         public void changeMidiSoundInstrument(int inst) {
-            MidiPlayer.Play(new ProgramChange(0, 0, (GeneralMidiInstruments)(byte)inst));
-            MidiPlayer.Play(new ProgramChange(0, 1, (GeneralMidiInstruments)(byte)inst));
-            MidiPlayer.Play(new ProgramChange(0, 2, (GeneralMidiInstruments)(byte)inst));
-            MidiPlayer.Play(new ProgramChange(0, 3, (GeneralMidiInstruments)(byte)inst));
+            MidiPlayer.Play(new ProgramChange(0, 0, (GeneralMidiInstruments)inst));
+            MidiPlayer.Play(new ProgramChange(0, 1, (GeneralMidiInstruments)inst));
+            MidiPlayer.Play(new ProgramChange(0, 2, (GeneralMidiInstruments)inst));
+            MidiPlayer.Play(new ProgramChange(0, 3, (GeneralMidiInstruments)inst));
         }
     }
 }

@@ -61,10 +61,9 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
 
                 MidiSongDataParser midiSongDataParser = new MidiSongDataParser();
                 MidiSongData midiSongData = MidiSongData.GetInstance();
-                MidiSongTabControlManager midiSongTabControlManager1 = MidiSongTabControlManager.GetInstance();
                 MidiSongDataTable midiSongDataTable = MidiSongDataTable.GetInstance();
 
-                int songIndex = midiSongTabControlManager1.getCurrentSelectedSong();
+                int songIndex = midiSongTabControlManager.getCurrentSelectedSong();
 
                 // The loop stops one before the last element, because the file's final line break
                 // leaves an empty string after Split. A file with no trailing break loses its last

@@ -67,7 +67,6 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
         {
             MidiSongTabControlManager midiSongTabControlManager = MidiSongTabControlManager.GetInstance();
             MidiSongData midiSongData = MidiSongData.GetInstance();
-            NoteMapper noteMapper = new NoteMapper();
 
             int noteIndex = 0;
 

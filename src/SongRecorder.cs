@@ -137,7 +137,6 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
 
                 if (noteIndex < 130)
                 {
-                    NoteMapper noteMapper = new NoteMapper();
                     MidiSongData.GetInstance().updateSongData(songIndex, noteIndex, midiSongRedoData.channel[songIndex-1, currentNoteIndexForSongRedo],
                         midiSongRedoData.note[songIndex - 1, currentNoteIndexForSongRedo],
                         midiSongRedoData.vel[songIndex - 1, currentNoteIndexForSongRedo],

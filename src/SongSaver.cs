@@ -151,7 +151,6 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
             {
                 if(storageType == 0)        //MIDI Data
                 {
-                    MidiSongTabControlManager midiSongTabControlManager = MidiSongTabControlManager.GetInstance();
                     MidiSongData midiSongData = MidiSongData.GetInstance();
 
                     addendum = "\\" + projectName + "\\MIDI";
@@ -252,7 +251,7 @@ namespace MIDI_Synth_MP3_Piezo_Track_Player_Desktop_Panel
                         // Only the filled slots are copied. They are renamed 1.mp3, 2.mp3 and so
                         // on in list order, and existing copies are overwritten. A missing source
                         // file throws and stops the save.
-                        for (int noteIndex = 0; noteIndex < mp3SongData.currentNoteIndex[(songSDCardIndex + 1) - 1]; noteIndex++)
+                        for (int noteIndex = 0; noteIndex < mp3SongData.currentNoteIndex[songSDCardIndex]; noteIndex++)
                         {
                             addendum = "\\" + projectName + "\\MP3\\" + (songSDCardIndex + 1).ToString() + "\\" + (noteIndex + 1).ToString() +".mp3";
 
